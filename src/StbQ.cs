@@ -1,0 +1,25 @@
+namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
+{
+    using System.Xml.Serialization;
+    using Agilent.B1500.Instrumentation.Models.Generic.Intrinsics;
+
+    [XmlRoot(Namespace = "Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics")]
+    public class StbQ : StbQ488_2, ICommand
+    {
+        public StbQ()
+        {
+        }
+
+        /// <summary>
+        /// The cast selects the base copy constructor.
+        /// </summary>
+        public StbQ(StbQ x) : base((StbQ488_2)x)
+        {
+        }
+
+        public new object Clone()
+        {
+            return new StbQ(this);
+        }
+    }
+}

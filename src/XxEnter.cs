@@ -1,0 +1,47 @@
+namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
+{
+    using System.Xml.Serialization;
+    using Agilent.B1500.Instrumentation.Models.Generic.Intrinsics;
+
+    [XmlRoot(Namespace = "Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics", ElementName = "XxEnter")]
+    public class XxEnter
+        : AsciiCommand
+    {
+        /// <summary>
+        /// Never null; the constructor replaces null with an empty string.
+        /// </summary>
+        private string password;
+
+        public XxEnter()
+            : this("PASSWORD_PLACEHOLDER")
+        {
+            return;
+        }
+
+        /// <summary>
+        /// The password is sent as the single parameter. Assemble gets no separator here, unlike
+        /// the commands built with a space.
+        /// </summary>
+        public XxEnter(string password)
+            : base()
+        {
+            this.password = (password == null) ? string.Empty : password;
+            return;
+        }
+
+        /// <summary>
+        /// Copy constructor used by Clone.
+        /// </summary>
+        protected XxEnter(XxEnter x)
+            : base(x)
+        {
+            this.password = x.password;
+            return;
+        }
+
+        public object   Clone() { return new XxEnter(this); }
+        protected override string Mnemonic { get { return "XXENTER"; } }
+
+        protected override string   Compose() { return base.Assemble(new VolatileCommandParameter(this.password)); }
+    }
+}
