@@ -38,7 +38,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 
         public int SlotCode {
             get {
-				return slot.IntegralValue;
+				return slot.Code;
             }
             set {
                 slot = Slot.Decode(value);
