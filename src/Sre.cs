@@ -8,7 +8,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
     /// StatusByte.
     /// </summary>
     [XmlRoot(Namespace = "Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics")]
-    public class Sre : Sre488_2
+    public class Sre : Sre488_2, System.ICloneable
     {
         private StatusByte enabling;
         

@@ -7,7 +7,7 @@ using AsciiCommand = Agilent.B1500.Instrumentation.Models.Generic.Intrinsics.Asc
 namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 {
     [XmlRoot("Wat", Namespace = "Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics")]
-    public class Wat : AsciiCommand
+    public class Wat : AsciiCommand, ICloneable
     {
         #region constants
 
