@@ -112,9 +112,9 @@ namespace LormeTix.Intrinsics.Tests
         public void IdnReplyGivesTrimmedVenderModelAndRom()
         {
             IdentityQueryResponse r = IdentityQueryResponse.Parse(
-                " Maker Inc , E5270B ,0, B.01.10 ".Split(IdentityQueryResponse.FieldSeparator));
+                " Maker Inc , M1 ,0, B.01.10 ".Split(IdentityQueryResponse.FieldSeparator));
             Assert.Equal("Maker Inc", r.Vender);
-            Assert.Equal("E5270B", r.Model);
+            Assert.Equal("M1", r.Model);
             Assert.Equal("B.01.10", r.Rom);
         }
 
@@ -124,14 +124,14 @@ namespace LormeTix.Intrinsics.Tests
             Assert.Equal("UNT? 0", new UntQ().ToString());
             Assert.Equal("UNT? 1", new UntQ { Format = UntQ.Formats.IncCtrlUnt }.ToString());
 
-            UntQR[] units = UntQR.Parse("E5281A,0;E5288A,1".Split(UntQR.UnitSeparator));
+            UntQR[] units = UntQR.Parse((ModelNames.MpSmu8A + ",0;" + ModelNames.Asu + ",1").Split(UntQR.UnitSeparator));
             Assert.Equal(2, units.Length);
-            Assert.Equal("E5281A", units[0].Model);
+            Assert.Equal(ModelNames.MpSmu8A, units[0].Model);
             Assert.Equal("0", units[0].Revision);
-            Assert.Equal(ModelNames.AsHrSmu, units[1].Model);   // E5288A is named with its SMU
+            Assert.Equal(ModelNames.AsHrSmu, units[1].Model);   // the ASU is named with its SMU
             Assert.Equal("1", units[1].Revision);
 
-            Assert.Throws<ArgumentException>(() => UntQR.Parse("E5281A"));  // one field
+            Assert.Throws<ArgumentException>(() => UntQR.Parse(ModelNames.MpSmu8A));  // one field
         }
 
         [Fact]
@@ -194,21 +194,21 @@ namespace LormeTix.Intrinsics.Tests
         [Fact]
         public void FwRevisionSplitsPrefixModelAndCode()
         {
-            MainFrameFwRevision p = new MainFrameFwRevision("P.E5270B.01.10");
+            MainFrameFwRevision p = new MainFrameFwRevision("P.M1.01.10");
             Assert.Equal("P", p.Prefix);
-            Assert.Equal("E5270B", p.Model);
+            Assert.Equal("M1", p.Model);
             Assert.Equal("01.10", p.Code);
-            Assert.Equal("P.E5270B.01.10", p.ToString());
+            Assert.Equal("P.M1.01.10", p.ToString());
 
-            MainFrameFwRevision bare = new MainFrameFwRevision("E5270B.01");
+            MainFrameFwRevision bare = new MainFrameFwRevision("M1.01");
             Assert.Equal("", bare.Prefix);
-            Assert.Equal("E5270B.01", bare.ToString());
+            Assert.Equal("M1.01", bare.ToString());
         }
 
         [Fact]
         public void FwRevisionOrdersAsTextAndIgnoresThePrefix()
         {
-            Assert.True(new MainFrameFwRevision("E5270B.01").CompareTo(new MainFrameFwRevision("F.E5270B.02")) < 0);
+            Assert.True(new MainFrameFwRevision("M1.01").CompareTo(new MainFrameFwRevision("F.M1.02")) < 0);
             Assert.True(new MainFrameFwRevision("M.10").CompareTo(new MainFrameFwRevision("M.9")) < 0);
 
             MainFrameFwRevision f = new MainFrameFwRevision("F.M.1");
@@ -223,11 +223,11 @@ namespace LormeTix.Intrinsics.Tests
         [Fact]
         public void ModelNameIsTrimmedAndValidatedExactly()
         {
-            MainFrameModelName padded = new MainFrameModelName(" E5270B \r\n");
+            MainFrameModelName padded = new MainFrameModelName(" " + MainFrameModelName.LormeTix + " \r\n");
             Assert.Equal(MainFrameModelName.LormeTix, padded.ToString());
             Assert.True(padded.Validate());
-            Assert.False(new MainFrameModelName("E5270A").Validate());
-            Assert.False(new MainFrameModelName("e5270b").Validate());
+            Assert.False(new MainFrameModelName("M1").Validate());
+            Assert.False(new MainFrameModelName(MainFrameModelName.LormeTix.ToLowerInvariant()).Validate());
             Assert.Throws<ArgumentNullException>(() => new MainFrameModelName(null));
         }
 
