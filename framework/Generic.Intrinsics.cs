@@ -109,6 +109,11 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 
         public object Clone()
         {
+            return ((ICloneable)this).Clone();
+        }
+
+        object ICloneable.Clone()
+        {
             return this.MemberwiseClone();
         }
 

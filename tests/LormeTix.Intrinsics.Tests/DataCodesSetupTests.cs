@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
+using Agilent.B1500.Instrumentation.Models.Generic.Intrinsics;
 using Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics;
 using Xunit;
 
@@ -164,7 +165,7 @@ namespace LormeTix.Intrinsics.Tests
         [Fact]
         public void CloneThroughICloneableIsIndependentForCommandsHoldingMutableParts()
         {
-            // A caller holding commands as ICommand (an ICloneable) must get the deep copy too.
+            // A caller holding commands as ICommand (an ICloneable) or AsciiCommand must get the deep copy too.
             var sre = new Sre();
             sre.Enabling.Error = true;
             var sreCopy = ((ICloneable)sre).Clone();
@@ -175,6 +176,12 @@ namespace LormeTix.Intrinsics.Tests
             var watCopy = ((ICloneable)wat).Clone();
             wat.CoeffValue = 3;
             Assert.Equal("WAT 1 2 0.5", watCopy.ToString());
+
+            AsciiCommand pt = new Pt { HoldTimeValue = 0.1, DurationValue = 0.001 };
+            var ptCopy = (Pt)pt.Clone();
+            ptCopy.HoldTimeValue = 2;
+            ptCopy.DurationValue = 0.004;
+            Assert.Equal("PT 0.1 0.001 0 0", pt.ToString());
         }
     }
 }
