@@ -32,9 +32,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         protected EmergencyStatusQuery(EmergencyStatusQuery x)
             : base(x)
         {
-            // The ErrorCode instance is shared, not copied, so changing Number on one changes both
-            // commands.
-            this.errorCode = x.errorCode;
+            // The ErrorCode is copied, so changing Number on one leaves the other as it was.
+            this.errorCode = (ErrorCode)x.errorCode.Clone();
         }
 
         /// <summary>Gets / Sets errcode.  </summary>

@@ -174,6 +174,18 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
                 t1.Add(SmuVsRange.Vs100V, 4);
                 t1.Add(SmuVsRange.Vs200V, 4);
 
+                table.Add(SmuRanging.IBoundary.I200mA, t1);
+            }
+            {
+                Hashtable t1 = new Hashtable();
+                t1.Add(SmuVsRange.Vs500mV, 4);
+                t1.Add(SmuVsRange.Vs2V, 4);
+                t1.Add(SmuVsRange.Vs5V, 4);
+                t1.Add(SmuVsRange.Vs20V, 4);
+                t1.Add(SmuVsRange.Vs40V, 4);
+                t1.Add(SmuVsRange.Vs100V, 4);
+                t1.Add(SmuVsRange.Vs200V, 4);
+
                 table.Add(SmuRanging.IBoundary.I1A, t1);
             }
         }

@@ -183,6 +183,18 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
                 t1.Add(SmuVsRange.Vs100V, 1);
                 t1.Add(SmuVsRange.Vs200V, 1);
 
+                table.Add(SmuRanging.IBoundary.I200mA, t1);
+            }
+            {
+                Hashtable t1 = new Hashtable();
+                t1.Add(SmuVsRange.Vs500mV, 1);
+                t1.Add(SmuVsRange.Vs2V, 1);
+                t1.Add(SmuVsRange.Vs5V, 1);
+                t1.Add(SmuVsRange.Vs20V, 1);
+                t1.Add(SmuVsRange.Vs40V, 1);
+                t1.Add(SmuVsRange.Vs100V, 1);
+                t1.Add(SmuVsRange.Vs200V, 1);
+
                 table.Add(SmuRanging.IBoundary.I1A, t1);
             }
         }
@@ -224,7 +236,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         {
             if (!table.ContainsKey(boundary))
             {
-                // Also reached for a boundary that has no row, such as 200mA.
+                // Also reached for a boundary that has no row.
                 throw new ArgumentOutOfRangeException(boundary.ToString());
             }
 

@@ -140,11 +140,13 @@ namespace LormeTix.Intrinsics.Tests
             var im10uA = (SmuImLimitedAutoRanging)SmuImRanging.Im10uALimitedAuto;
             Assert.Equal(32, SmuImAutoAveragingCoeff.LookUp(im10uA, SmuVsRange.Vs40V));
             Assert.Equal(8, SmuImAutoIntegrationCoeff.LookUp((SmuImLimitedAutoRanging)SmuImRanging.Im1nALimitedAuto, SmuVsRange.Vs100V));
-            // The pA rows have no 200V entry; 200mA has no row at all.
+            // 200mA has its own row, like the ranges around it.
+            Assert.Equal(4, SmuImAutoAveragingCoeff.LookUp((SmuImLimitedAutoRanging)SmuImRanging.Im200mALimitedAuto, SmuVsRange.Vs2V));
+            Assert.Equal(1, SmuImAutoIntegrationCoeff.LookUp((SmuImFixedRanging)SmuImRanging.Im200mAFixed, SmuVsRange.Vs200V));
+            // The pA rows have no 200V entry.
             var fixed1pA = (SmuImFixedRanging)SmuImRanging.Im1pAFixed;
             Assert.Throws<ArgumentOutOfRangeException>(() => SmuImAutoAveragingCoeff.LookUp(fixed1pA, SmuVsRange.Vs200V));
             Assert.Throws<ArgumentOutOfRangeException>(() => SmuImAutoIntegrationCoeff.LookUp(fixed1pA, SmuVsRange.Vs200V));
-            Assert.Throws<ArgumentOutOfRangeException>(() => SmuImAutoIntegrationCoeff.LookUp((SmuImLimitedAutoRanging)SmuImRanging.Im200mALimitedAuto, SmuVsRange.Vs2V));
             Assert.Throws<ArgumentNullException>(() => SmuImAutoAveragingCoeff.LookUp(im10uA, null));
         }
 
