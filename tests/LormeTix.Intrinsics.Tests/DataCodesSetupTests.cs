@@ -10,7 +10,7 @@ namespace LormeTix.Intrinsics.Tests
 {
     public class DataCodesSetupTests
     {
-        // ---- Job 9: measurement data ----
+        // ---- Measurement data ----
 
         [Fact]
         public void AsciiReadingsDecodeStatusChannelTypeAndValue()
@@ -67,7 +67,7 @@ namespace LormeTix.Intrinsics.Tests
             Assert.ThrowsAny<ArgumentException>(() => new DataFmtAscH13D("NAI+1.2").D_Data);
         }
 
-        // ---- Job 10: codes ----
+        // ---- Codes ----
 
         [Fact]
         public void ChannelAndSlotCodesAndSlotMaskDecode()
@@ -111,7 +111,7 @@ namespace LormeTix.Intrinsics.Tests
             Assert.Empty(Slot.DecodeToSlots(0x0200));
         }
 
-        // ---- Job 11: keeping a setup ----
+        // ---- Keeping a setup ----
 
         private static string Save<T>(T command)
         {

@@ -12,7 +12,7 @@ namespace LormeTix.Intrinsics.Tests
             return string.Join("|", Array.ConvertAll(commands, c => c.ToString()));
         }
 
-        #region Job 4: measurement mode, ranging and converters
+        #region Measurement mode, ranging and converters
 
         [Fact]
         public void Mm2SendsModeThenEachChannel()
@@ -202,7 +202,7 @@ namespace LormeTix.Intrinsics.Tests
 
         #endregion
 
-        #region Job 5: data output, triggers and unit states
+        #region Data output, triggers and unit states
 
         [Fact]
         public void FmtSendsFormatThenMode()
@@ -237,7 +237,7 @@ namespace LormeTix.Intrinsics.Tests
 
         #endregion
 
-        #region Job 6: program memory
+        #region Program memory
 
         [Fact]
         public void ProgramCommandsSendProgramNumbers()

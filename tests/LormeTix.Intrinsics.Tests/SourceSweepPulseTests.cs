@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LormeTix.Intrinsics.Tests
 {
-    // Jobs 1-3 of JOBS.md: output sources, sweeps, pulses.
+    // Output sources, sweeps and pulses.
     public class SourceSweepPulseTests
     {
         static IQualifiedDouble Q(double v)
@@ -23,7 +23,7 @@ namespace LormeTix.Intrinsics.Tests
         public class OutputSources
         {
             [Fact]
-            public void Job1_SourceAndOutputCommandsCompose()
+            public void SourceAndOutputCommandsCompose()
             {
                 var dv = new SourceVoltageCommand { Channel = Channel.Ch1, Ranging = SmuVsRanging.Vs20VLimitedAuto, Source = 1.5, Compliance = 0.01 };
                 Assert.Equal("DV 1 12 1.5 0.01 0 0", dv.ToString());
@@ -64,7 +64,7 @@ namespace LormeTix.Intrinsics.Tests
         public class Sweeps
         {
             [Fact]
-            public void Job2_SweepCommandsCompose()
+            public void SweepCommandsCompose()
             {
                 var wv = new VoltageSweep { Channel = Channel.Ch1, Mode = SweepMode.LinearDouble, Ranging = SmuVsRanging.Vs20VLimitedAuto, Start = 0, Stop = 5, Step = 51, Compliance = 0.01 };
                 Assert.Equal("WV 1 3 12 0 5 51 0.01", wv.ToString());
@@ -181,7 +181,7 @@ namespace LormeTix.Intrinsics.Tests
         public class Pulses
         {
             [Fact]
-            public void Job3_PulseCommandsCompose()
+            public void PulseCommandsCompose()
             {
                 var pt = new Pt().Conform(SmuPulseTimingTraits.AfSmu);
                 pt.HoldTimeValue = 0.1; pt.DurationValue = 0.0012345; pt.PeriodValue = 0.01234; pt.TriggerDelayTimeValue = 0.0005;

@@ -7,7 +7,7 @@ namespace LormeTix.Intrinsics.Tests
 {
     public class StatusIdentificationTests
     {
-        // ---- Job 7: status, errors and synchronisation ----
+        // ---- Status, errors and synchronisation ----
 
         [Theory]
         [InlineData(typeof(ErrorResetCommand), "ERC")]
@@ -106,7 +106,7 @@ namespace LormeTix.Intrinsics.Tests
             Assert.Equal(1, TimeoutQueryResponse.Parse("1").State);
         }
 
-        // ---- Job 8: identification, self-test and calibration ----
+        // ---- Identification, self-test and calibration ----
 
         [Fact]
         public void IdnReplyGivesTrimmedVenderModelAndRom()
@@ -231,7 +231,7 @@ namespace LormeTix.Intrinsics.Tests
             Assert.Throws<ArgumentNullException>(() => new MainFrameModelName(null));
         }
 
-        // ---- Error paths of the replies (jobs 7 and 8) ----
+        // ---- Error paths of the replies (status and identification) ----
 
         private static readonly Dictionary<string, Func<string, object>> Parsers = new Dictionary<string, Func<string, object>>
         {
