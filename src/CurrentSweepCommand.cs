@@ -29,7 +29,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
         public CurrentSweepCommand()
         {
-            this.channel = Models.LormeTix.Intrinsics.Channel.Null;
+            this.channel = Channel.Null;
             this.mode = SweepMode.LinearSingle;
             this.ranging = SmuIsRanging.IsAuto;
             this.start = 0.0;

@@ -13,7 +13,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public Execute()
             : base()
         {
-            return;
         }
 
         /// <summary>
@@ -22,7 +21,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         protected Execute(Execute x)
             : base(x)
         {
-            return;
         }
 
         public object Clone() { return new Execute(this); }

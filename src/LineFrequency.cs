@@ -23,14 +23,12 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             : base()
         {
             this.frequency = Frequencies.F50Hz;
-            return;
         }
 
         protected LineFrequency(LineFrequency x)
             : base(x)
         {
             this.frequency = x.frequency;
-            return;
         }
 
         /// <summary>

@@ -13,7 +13,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public LineFrequencyQuery()
             : base()
         {
-            return;
         }
 
         /// <summary>
@@ -22,7 +21,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         protected LineFrequencyQuery(LineFrequencyQuery x)
             : base(x)
         {
-            return;
         }
 
         public object Clone() { return new LineFrequencyQuery(this); }

@@ -42,7 +42,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public NumberedOutputCommand()
         {
             this.outputNumber = MinOutputNumber;
-            this.channel = Models.LormeTix.Intrinsics.Channel.Null;
+            this.channel = Channel.Null;
             this.outputMode = OutputModes.Voltage;
             // Goes through the property rather than the field. The value is the voltage
             // auto-ranging code, matching the default Voltage mode.

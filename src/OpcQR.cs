@@ -20,7 +20,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 				// Any integer other than 1 means not completed. A null response propagates as
 				// ArgumentNullException. Other parse failures are wrapped in ArgumentException
 				// with the raw text.
-				completed = (Int32.Parse(response) == 1) ? true : false;
+				completed = Int32.Parse(response) == 1;
 			}
 			catch(ArgumentNullException)
 			{

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using CommandParameterType = Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics.SmuVsRange;
 using ReturnType = System.Int32;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface;
@@ -195,8 +194,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         public static ReturnType LookUp(SmuImLimitedAutoRanging monitor, SmuVsRange source)
         {
-            // The object cast keeps the monitor test a reference null test.
-            if ((object)monitor == null || source == null)
+            if (monitor == null || source == null)
             {
                 throw new ArgumentNullException();
             }
@@ -206,7 +204,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
         public static ReturnType LookUp(SmuImFixedRanging monitor, SmuVsRange source)
         {
-            if ((object)monitor == null || source == null)
+            if (monitor == null || source == null)
             {
                 throw new ArgumentNullException();
             }

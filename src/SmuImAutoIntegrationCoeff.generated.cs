@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using CommandParameterType = Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics.SmuVsRange;
 using ReturnType = System.Int32;
 using Agilent.B1500.DataModels;
 using Agilent.B1500.Instrumentation.Models.Spa.Intrinsics.ServiceInterface;
@@ -205,9 +204,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         public static ReturnType LookUp(SmuImLimitedAutoRanging monitor, SmuVsRange source)
         {
-            // The object cast keeps the monitor null test a reference test even if an equality
-            // operator is overloaded.
-            if ((object)monitor == null || source == null)
+            if (monitor == null || source == null)
             {
                 throw new ArgumentNullException();
             }
@@ -220,7 +217,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         public static ReturnType LookUp(SmuImFixedRanging monitor, SmuVsRange source)
         {
-            if ((object)monitor == null || source == null)
+            if (monitor == null || source == null)
             {
                 throw new ArgumentNullException();
             }

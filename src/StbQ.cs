@@ -10,10 +10,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         {
         }
 
-        /// <summary>
-        /// The cast selects the base copy constructor.
-        /// </summary>
-        public StbQ(StbQ x) : base((StbQ488_2)x)
+        public StbQ(StbQ x) : base(x)
         {
         }
 

@@ -23,7 +23,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public TimeoutCommand()
             : this(0d)
         {
-            return;
         }
 
         /// <summary>
@@ -33,14 +32,12 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             : base()
         {
             this.timeout = Clip(timeout);
-            return;
         }
 
         protected TimeoutCommand(TimeoutCommand x)
             : base(x)
         {
             this.timeout = x.timeout;
-            return;
         }
 
         /// <summary>

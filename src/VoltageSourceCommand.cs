@@ -20,7 +20,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
         public VoltageSourceCommand()
         {
-            this.channel = Models.LormeTix.Intrinsics.Channel.Null;
+            this.channel = Channel.Null;
             this.ranging = SmuVsRanging.VsAuto;
             this.start = 0.0;
             this.stop = 0.0;

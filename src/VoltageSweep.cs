@@ -42,7 +42,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.step = 1;
             this.compliance = DefaultCompliance;
             this.powerCompliance = 0d;
-            return;
         }
 
         /// <summary>
@@ -60,22 +59,21 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.step = x.step;
             this.compliance = x.compliance;
             this.powerCompliance = x.powerCompliance;
-            return;
         }
 
         /// <summary>
         /// Null is rejected here, unlike Ranging, which falls back to auto.
         /// </summary>
-        [XmlIgnore] public Channel Channel { get { return this.channel; } set { if ((object)value == null) throw new ArgumentNullException(); this.channel = value; } }
+        [XmlIgnore] public Channel Channel { get { return this.channel; } set { if (value == null) throw new ArgumentNullException(); this.channel = value; } }
         public int ChannelCode { get { return this.channel.Code; } set { this.channel = Channel.Decode(value); } }
 
-        [XmlIgnore] public SweepMode Mode { get { return this.mode; } set { if ((object)value == null) throw new ArgumentNullException(); this.mode = value; } }
+        [XmlIgnore] public SweepMode Mode { get { return this.mode; } set { if (value == null) throw new ArgumentNullException(); this.mode = value; } }
         public int ModeCode { get { return this.mode.Code; } set { this.mode = SweepMode.Decode(value); } }
 
         /// <summary>
         /// Null resets to VsAuto instead of throwing.
         /// </summary>
-        [XmlIgnore] public SmuVsRanging Ranging { get { return this.ranging; } set { this.ranging = ((object)value == null) ? SmuVsRanging.VsAuto : value; } }
+        [XmlIgnore] public SmuVsRanging Ranging { get { return this.ranging; } set { this.ranging = (value == null) ? SmuVsRanging.VsAuto : value; } }
         public int RangingCode { get { return this.ranging.Code; } set { this.ranging = SmuVsRanging.Decode(value); } }
 
         public double Start { get { return this.start; } set { this.start = value; } }

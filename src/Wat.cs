@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Math = System.Math;
 using Agilent.B1500.DataModels;
 using AsciiCommand = Agilent.B1500.Instrumentation.Models.Generic.Intrinsics.AsciiCommand;
 
@@ -50,8 +49,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.type = x.type;
             // Deep copies so that edits to the copy's coefficient or offset do not alter the
             // source.
-            this.coeff = (QualifiedDouble)((QualifiedDoubleBase)x.coeff).Clone();
-            this.offset = (QualifiedDouble)((QualifiedDoubleBase)x.offset).Clone();
+            this.coeff = (QualifiedDouble)x.coeff.Clone();
+            this.offset = (QualifiedDouble)x.offset.Clone();
         }
         #endregion
 
@@ -84,28 +83,28 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public IQualifiedDouble Coeff
         {
             // Returns a clone, so changing the returned object does not affect this command.
-            get { return (IQualifiedDouble)((QualifiedDoubleBase)coeff).Clone(); }
+            get { return (IQualifiedDouble)coeff.Clone(); }
             // Null resets the coefficient to 1; other values are clipped to the range 0 to 10, for
             // example 12 becomes 10.
-            set { ((QualifiedDoubleBase)coeff).Value = value == null ? 1 : ClipCoeff(value.Value); }
+            set { coeff.Value = value == null ? 1 : ClipCoeff(value.Value); }
         }
         public double CoeffValue
         {
-            get { return ((QualifiedDoubleBase)coeff).Value; }
-            set { ((QualifiedDoubleBase)coeff).Value = ClipCoeff(value); }
+            get { return coeff.Value; }
+            set { coeff.Value = ClipCoeff(value); }
         }
         [XmlIgnore()]
         public IQualifiedDouble Offset
         {
-            get { return (IQualifiedDouble)((QualifiedDoubleBase)offset).Clone(); }
+            get { return (IQualifiedDouble)offset.Clone(); }
             // Null resets the offset to 0; other values are clipped to the range 0 to 1, for
             // example -0.2 becomes 0.
-            set { ((QualifiedDoubleBase)offset).Value = value == null ? 0 : ClipOffset(value.Value); }
+            set { offset.Value = value == null ? 0 : ClipOffset(value.Value); }
         }
         public double OffsetValue
         {
-            get { return ((QualifiedDoubleBase)offset).Value; }
-            set { ((QualifiedDoubleBase)offset).Value = ClipOffset(value); }
+            get { return offset.Value; }
+            set { offset.Value = ClipOffset(value); }
         }
         #endregion
 

@@ -15,7 +15,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         public XxEnter()
             : this("PASSWORD_PLACEHOLDER")
         {
-            return;
         }
 
         /// <summary>
@@ -26,7 +25,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             : base()
         {
             this.password = (password == null) ? string.Empty : password;
-            return;
         }
 
         /// <summary>
@@ -36,7 +34,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             : base(x)
         {
             this.password = x.password;
-            return;
         }
 
         public object   Clone() { return new XxEnter(this); }

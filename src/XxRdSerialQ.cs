@@ -31,29 +31,26 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         public XxRdSerialQ() : this(Targets.AsuSerialOnSmu, ModuleSlot.Null)
         {
-            return;
         }
 
         public XxRdSerialQ(Targets target, ModuleSlot slot) : base()
         {
             this.target = target;
             // A null slot becomes ModuleSlot.Null, so Compose always has a slot to send.
-            this.slot   = ((object)slot == null) ? ModuleSlot.Null : slot;
-            return;
+            this.slot   = (slot == null) ? ModuleSlot.Null : slot;
         }
 
         protected XxRdSerialQ(XxRdSerialQ x) : base(x)
         {
             this.target = x.target;
             this.slot   = x.slot;
-            return;
         }
 
         /// <summary>
         /// Not checked, so any integer cast to Targets is sent as is.
         /// </summary>
         public Targets        Target { get { return this.target; } set { this.target = value; } }
-        [XmlIgnore] public ModuleSlot Slot { get { return this.slot; } set { this.slot = ((object)value == null) ? ModuleSlot.Null : value; } }
+        [XmlIgnore] public ModuleSlot Slot { get { return this.slot; } set { this.slot = (value == null) ? ModuleSlot.Null : value; } }
         public int            SlotCode { get { return this.slot.Code; } set { this.slot = ModuleSlot.Decode(value); } }
 
         protected override string Mnemonic { get { return "XXRDSERIAL?"; } }
