@@ -34,7 +34,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.ranging = SmuIsRanging.IsAuto;
             this.start = 0.0;
             this.stop = 0.0;
-            this.step = 1;
+            this.step = MinStep;
             this.compliance = 0.0;
             this.powerCompliance = 0.0;
         }

@@ -75,7 +75,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
                 throw new ArgumentNullException();
             }
             // Needs four bytes from first on; a negative first is rejected.
-            if (first < 0 || bytes.Length < first + 4) {
+            if (first < 0 || bytes.Length < first + ByteLength) {
                 throw new ArgumentException();
             }
             data = 0;

@@ -14,7 +14,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         // DOC TEMPLATE (do not remove): constructors
         /// <summary> Constructs a command instance with default parameter values.</summary>
         public EmergencyStatusQuery()
-            : this(0) // no error
+            : this(ErrorCode.NoError)
         {
         }
 
@@ -47,7 +47,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             set
             {
                 // Null is replaced with a fresh code 0, so Compose always has a parameter to send.
-                this.errorCode = value == null ? new ErrorCode(0) : value;
+                this.errorCode = value == null ? new ErrorCode(ErrorCode.NoError) : value;
             }
         }
 

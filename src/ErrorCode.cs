@@ -48,7 +48,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         private int number;
         /// <summary> Constructs an instance with a default value.</summary>
         public ErrorCode()
-            : this(0) // no error
+            : this(NoError)
         {
         }
 

@@ -30,7 +30,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 		public McwsParams()
 		{
 			mode = SweepMode.LinearSingle;
-			numOfStep = 1;
+			numOfStep = NumOfStepTraits.DefaultValue;
 		}
 
 

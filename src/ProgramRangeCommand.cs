@@ -14,7 +14,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    /// <summary>
 	    /// Both ends default to 1001.
 	    /// </summary>
-	    public ProgramRangeCommand() : this(1001, 1001) {
+	    public ProgramRangeCommand() : this(ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue, ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue) {
 	    }
 	    public ProgramRangeCommand(int start, int stop) : base() {
 		    // Both ends are clipped to the system program area. Start is not checked against stop.
@@ -24,8 +24,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    public ProgramRangeCommand(ParameterList paramList) : base(paramList) {
 		    // This constructor does not read paramList here. It sets 1001 and 2000 without
 		    // clipping.
-		    this.start = 1001;
-		    this.stop = 2000;
+		    this.start = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue;
+		    this.stop = ProgramMemoryTraits.ProgramNumber.SystemArea.MaxValue;
 	    }
 	    protected ProgramRangeCommand(ProgramRangeCommand x) : base(x) {
 		    this.start = x.start;

@@ -19,7 +19,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 		    this.number = Clip(number);
 	    }
 	    public SelectProgramCommand(ParameterList paramList) : base(paramList) {
-		    this.number = 1001;
+		    this.number = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue;
 	    }
 	    protected SelectProgramCommand(SelectProgramCommand x) : base(x) {
 		    this.number = x.number;
@@ -45,7 +45,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    }
 	    protected override string Compose() {
 		    // Any number below 1001 sends the bare mnemonic.
-		    if (this.number < 1001) {
+		    if (this.number < ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue) {
 			    return (base.Assemble(new IAsciiCommandParameter [] {}));
 		    }
 		    else {
@@ -59,7 +59,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    /// 500 gives 0.
 	    /// </summary>
 	    private static int Clip(int number) {
-		    return (number < 1001 ? 0 :
+		    return (number < ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue ? 0 :
 			    ProgramMemoryTraits.ProgramNumber.SystemArea.Clip(number));
 	    }
 

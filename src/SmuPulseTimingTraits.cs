@@ -65,7 +65,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
       {
         // The auto value is zero with the given smallest value as its neighbour, and it carries
         // the AUTO symbol as its alias.
-        return new QualifiedDoubleWithAlias(0, int.MaxValue, adjacent, new ValidValidityQualifier(), AutoSymbol);
+        return new QualifiedDoubleWithAlias(AutoValue, int.MaxValue, adjacent, new ValidValidityQualifier(), AutoSymbol);
       }
     }
 
@@ -110,7 +110,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
       static private IQualifiedDouble CreateAuto(double adjacent)
       {
-        return new QualifiedDoubleWithAlias(0, int.MaxValue, adjacent, new ValidValidityQualifier(), AutoSymbol);
+        return new QualifiedDoubleWithAlias(AutoValue, int.MaxValue, adjacent, new ValidValidityQualifier(), AutoSymbol);
       }
     }
 
@@ -286,7 +286,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
     {
       // A zero period means auto, and a NaN duty-cycle limit means no limit; either way the test
       // passes without checking.
-      if (period == 0 || double.IsNaN(DutyCycle.MaxValue))
+      if (period == PeriodTraits.AutoValue || double.IsNaN(DutyCycle.MaxValue))
       {
         //
         // Unbounded test is not applicable.
@@ -311,7 +311,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
       )
     {
       // A zero period is the auto value, for which no gap rule applies.
-      if (period == 0)
+      if (period == PeriodTraits.AutoValue)
       {
         //
         // Unbounded test is not applicable.

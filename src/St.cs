@@ -15,7 +15,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// <summary>
         /// 1001 is used as the default program number and also goes through the same clip.
         /// </summary>
-        public St() : this(1001)
+        public St() : this(ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue)
         {
         }
         
@@ -29,7 +29,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         public St(ParameterList paramList) : base(paramList)
         {
-            this.number = 1001;
+            this.number = ProgramMemoryTraits.ProgramNumber.SystemArea.MinValue;
         }
 
         protected St(St x) : base(x)

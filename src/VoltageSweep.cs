@@ -39,7 +39,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.ranging = SmuVsRanging.VsAuto;
             this.start = 0d;
             this.stop = 0d;
-            this.step = 1;
+            this.step = MinStep;
             this.compliance = DefaultCompliance;
             this.powerCompliance = 0d;
         }

@@ -36,8 +36,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             this.type = Types.Source;
             // Starts at the default coefficient of 1 and offset of 0, using the resolutions from
             // the traits classes.
-            this.coeff = new QualifiedDouble(1, int.MaxValue, CoeffTraits.Resolution, new ValidValidityQualifier());
-            this.offset = new QualifiedDouble(0, int.MaxValue, OffsetTraits.Resolution, new ValidValidityQualifier());
+            this.coeff = new QualifiedDouble(CoeffTraits.DefaultValue, int.MaxValue, CoeffTraits.Resolution, new ValidValidityQualifier());
+            this.offset = new QualifiedDouble(OffsetTraits.DefaultValue, int.MaxValue, OffsetTraits.Resolution, new ValidValidityQualifier());
         }
         #endregion
 
@@ -86,7 +86,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             get { return (IQualifiedDouble)coeff.Clone(); }
             // Null resets the coefficient to 1; other values are clipped to the range 0 to 10, for
             // example 12 becomes 10.
-            set { coeff.Value = value == null ? 1 : ClipCoeff(value.Value); }
+            set { coeff.Value = value == null ? CoeffTraits.DefaultValue : ClipCoeff(value.Value); }
         }
         public double CoeffValue
         {
@@ -99,7 +99,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
             get { return (IQualifiedDouble)offset.Clone(); }
             // Null resets the offset to 0; other values are clipped to the range 0 to 1, for
             // example -0.2 becomes 0.
-            set { offset.Value = value == null ? 0 : ClipOffset(value.Value); }
+            set { offset.Value = value == null ? OffsetTraits.DefaultValue : ClipOffset(value.Value); }
         }
         public double OffsetValue
         {
