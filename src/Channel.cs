@@ -27,7 +27,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 		static Channel() {
 			Null = new NullChannel();
 			// The fields are assigned inside the initializer so each matches its array entry.
-			Channel[] buffer = new Channel[] {
+			enumeration = new Channel[] {
 				Ch1 = new Channel1(),
 				Ch2 = new Channel2(),
 				Ch3 = new Channel3(),
@@ -37,7 +37,6 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 				Ch7 = new Channel7(),
 				Ch8 = new Channel8(),
 			};
-			enumeration = buffer;
 		}
 		
 		public static int EnumerationLength {

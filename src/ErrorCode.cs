@@ -115,11 +115,10 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         {
             // The thousands digit picks the module slot; for example 3050 gives 3, and 305 gives
             // 0.
-            int c = number / 1000;
-            ModuleSlot[] m = ModuleSlot.Enumerate();
-            foreach (ModuleSlot x in m)
+            int slotNumber = number / 1000;
+            foreach (ModuleSlot slot in ModuleSlot.Enumerate())
             {
-                if (x.Number == c) return x;
+                if (slot.Number == slotNumber) return slot;
             }
 			// in the other cases
             return Slot.MainFrame;

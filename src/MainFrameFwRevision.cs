@@ -86,7 +86,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 		/// </summary>
 		private static void Parse(string rom, out string prefix, out string model, out string code)
 		{
-			string value = string.Empty;
+			string value;
 			int pivot = Read(rom, 0, out value);
 			if(Array.IndexOf(prefixes, value) < 0) {prefix = string.Empty; model = value;}
 			else {prefix = value; pivot = Read(rom, pivot, out model);}

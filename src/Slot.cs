@@ -59,18 +59,18 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    /// Bits 0 to 7 map to Slot1 to Slot8, and bit 8 maps to MainFrame.
 	    /// </summary>
 	    private static Hashtable CreateSlotDecodingMap() {
-		    Hashtable slotDecodingMap = new Hashtable();
+		    Hashtable map = new Hashtable();
 
-		    slotDecodingMap[0x0001] = Slot1;
-		    slotDecodingMap[0x0002] = Slot2;
-		    slotDecodingMap[0x0004] = Slot3;
-		    slotDecodingMap[0x0008] = Slot4;
-		    slotDecodingMap[0x0010] = Slot5;
-		    slotDecodingMap[0x0020] = Slot6;
-		    slotDecodingMap[0x0040] = Slot7;
-		    slotDecodingMap[0x0080] = Slot8;
-		    slotDecodingMap[0x0100] = MainFrame;
-		    return (slotDecodingMap);
+		    map[0x0001] = Slot1;
+		    map[0x0002] = Slot2;
+		    map[0x0004] = Slot3;
+		    map[0x0008] = Slot4;
+		    map[0x0010] = Slot5;
+		    map[0x0020] = Slot6;
+		    map[0x0040] = Slot7;
+		    map[0x0080] = Slot8;
+		    map[0x0100] = MainFrame;
+		    return (map);
 	    }
 
 	    /// <summary>
@@ -96,9 +96,9 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics {
 	    /// </summary>
 	    public static Slot[] DecodeToSlots(int code) {
 		    ArrayList slots = new ArrayList();
-		    foreach (int number in Slot.SlotDecodingMap.Keys) {
-			    if ((code & number) != 0) {
-				    slots.Add(Slot.SlotDecodingMap[number]);
+		    foreach (int bit in Slot.SlotDecodingMap.Keys) {
+			    if ((code & bit) != 0) {
+				    slots.Add(Slot.SlotDecodingMap[bit]);
 			    }
 		    }
 		    return ((Slot [])slots.ToArray(typeof(Slot)));

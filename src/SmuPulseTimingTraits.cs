@@ -301,8 +301,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
       // Minimum period allowed by the duty-cycle limit, for example 1 ms at a 0.5 limit gives 2
       // ms.
-      var dmin = Qualify((duration / DutyCycle.MaxValue), Duration.Resolution).Value;
-      return (period >= dmin);
+      var minPeriod = Qualify((duration / DutyCycle.MaxValue), Duration.Resolution).Value;
+      return (period >= minPeriod);
     }
 
     public bool TestDurationGapConformity(
@@ -428,8 +428,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         return maxPulseDelay;
       }
 
-      var minGapDurationForUsuablePulse = Qualify(DutyCycle.MinGapThreshold, Duration.Resolution).Value;  // This is the maximum 'usable' pulse delay.
-      minNextPeriod = Qualify(duration + minGapDurationForUsuablePulse, PulseDelay.Resolution).Value;
+      var minGapDurationForUsablePulse = Qualify(DutyCycle.MinGapThreshold, Duration.Resolution).Value;  // This is the maximum 'usable' pulse delay.
+      minNextPeriod = Qualify(duration + minGapDurationForUsablePulse, PulseDelay.Resolution).Value;
       minPeriod = Qualify(minNextPeriod, Period.Resolution).Value;
       if (Qualify(minPeriod, PulseDelay.Resolution).Value < minNextPeriod)
       {

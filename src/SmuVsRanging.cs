@@ -32,19 +32,19 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         static SmuVsRanging()
         {
-            SmuVsRanging[] a = new SmuVsRanging[5];
-            a[0] = SmuVsRanging.VsAuto = new SmuVsAutoRanging();
-            a[1] = SmuVsRanging.Vs2VLimitedAuto = new SmuVs2VLimitedAutoRanging();
-            a[2] = SmuVsRanging.Vs20VLimitedAuto = new SmuVs20VLimitedAutoRanging();
-            a[3] = SmuVsRanging.Vs40VLimitedAuto = new SmuVs40VLimitedAutoRanging();
-            a[4] = SmuVsRanging.Vs100VLimitedAuto = new SmuVs100VLimitedAutoRanging();
-            SmuVsRanging.Set = new SmuVsRangingSet(a);
+            SmuVsRanging[] primary = new SmuVsRanging[5];
+            primary[0] = SmuVsRanging.VsAuto = new SmuVsAutoRanging();
+            primary[1] = SmuVsRanging.Vs2VLimitedAuto = new SmuVs2VLimitedAutoRanging();
+            primary[2] = SmuVsRanging.Vs20VLimitedAuto = new SmuVs20VLimitedAutoRanging();
+            primary[3] = SmuVsRanging.Vs40VLimitedAuto = new SmuVs40VLimitedAutoRanging();
+            primary[4] = SmuVsRanging.Vs100VLimitedAuto = new SmuVs100VLimitedAutoRanging();
+            SmuVsRanging.Set = new SmuVsRangingSet(primary);
 
-            SmuVsRanging[] b = new SmuVsRanging[3];
-            b[0] = SmuVsRanging.Vs500mVLimitedAuto = new SmuVs500mVLimitedAutoRanging();
-            b[1] = SmuVsRanging.Vs5VLimitedAuto = new SmuVs5VLimitedAutoRanging();
-            b[2] = SmuVsRanging.Vs200VLimitedAuto = new SmuVs200VLimitedAutoRanging();
-            SmuVsRanging.SetExtend = new SmuVsRangingSet(b);
+            SmuVsRanging[] extended = new SmuVsRanging[3];
+            extended[0] = SmuVsRanging.Vs500mVLimitedAuto = new SmuVs500mVLimitedAutoRanging();
+            extended[1] = SmuVsRanging.Vs5VLimitedAuto = new SmuVs5VLimitedAutoRanging();
+            extended[2] = SmuVsRanging.Vs200VLimitedAuto = new SmuVs200VLimitedAutoRanging();
+            SmuVsRanging.SetExtend = new SmuVsRangingSet(extended);
         }
 
         /// <summary>

@@ -33,22 +33,22 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// </summary>
         static SweepMode()
         {
-            DescriptorSet t = new DescriptorSet();
-            t.Add(SweepMode.LinearScale = new Descriptor("Linear")); 
-            t.Add(SweepMode.LogScale = new Descriptor("Log")); 
-            SweepMode.Scales = t;
+            DescriptorSet scales = new DescriptorSet();
+            scales.Add(SweepMode.LinearScale = new Descriptor("Linear")); 
+            scales.Add(SweepMode.LogScale = new Descriptor("Log")); 
+            SweepMode.Scales = scales;
 
-            DescriptorSet u = new DescriptorSet();
-            u.Add(SweepMode.SingleLocus = new Descriptor("Single")); 
-            u.Add(SweepMode.DoubleLocus = new Descriptor("Double")); 
-            SweepMode.Loci = u;
+            DescriptorSet loci = new DescriptorSet();
+            loci.Add(SweepMode.SingleLocus = new Descriptor("Single")); 
+            loci.Add(SweepMode.DoubleLocus = new Descriptor("Double")); 
+            SweepMode.Loci = loci;
 
-            SweepMode[] v = new SweepMode[4];
-            v[0] = SweepMode.LinearSingle = new LinearSingleSweepMode();
-            v[1] = SweepMode.LogSingle = new LogSingleSweepMode();
-            v[2] = SweepMode.LinearDouble = new LinearDoubleSweepMode();
-            v[3] = SweepMode.LogDouble = new LogDoubleSweepMode();
-            SweepMode.enumeration = v;
+            SweepMode[] modes = new SweepMode[4];
+            modes[0] = SweepMode.LinearSingle = new LinearSingleSweepMode();
+            modes[1] = SweepMode.LogSingle = new LogSingleSweepMode();
+            modes[2] = SweepMode.LinearDouble = new LinearDoubleSweepMode();
+            modes[3] = SweepMode.LogDouble = new LogDoubleSweepMode();
+            SweepMode.enumeration = modes;
         }
 
         /// <summary>
