@@ -78,8 +78,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 
             set
             {
-                // Null maps to On here, unlike the other switches in this library, so the default
-                // stays the same after a null is assigned.
+                // Null maps to On here, so the default stays the same after a null is assigned.
                 this.pause = value == null ? Switch.On : value;
             }
         }
@@ -88,7 +87,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         /// Gets / Sets the numeric code of {@link #getSt}.
         /// This is a non-standard accessor for reflection / serialization purpose.
         /// Be sure to use the other accessor for ordinary programming.
-        /// Setting 0 results in <c>On</c> instead of <c>null</c>.
+        /// Setting 0 results in <c>Off</c> instead of <c>null</c>.
         /// Setting an invalid code results in an {@link #InvalidParameterValueException} exception.
         /// </summary>
         public int PauseCode

@@ -29,7 +29,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
 			try
 			{
 				MainFrameFwRevision x = (MainFrameFwRevision)obj;
-				// Ordering is an ordinal-culture string comparison of "model.code", not a numeric
+				// Ordering is a culture-sensitive string comparison of "model.code", not a numeric
 				// one, so "M.10" sorts before "M.9". A null argument passes the cast and then
 				// throws NullReferenceException on x.Evaluate().
 				return Evaluate().CompareTo(x.Evaluate());

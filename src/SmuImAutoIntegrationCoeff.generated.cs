@@ -85,8 +85,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
                 table.Add(SmuRanging.IBoundary.I10nA, t1);
             }
             {
-                // The 100nA row is the only one that rises with the source range: 10 up to 2V, 16
-                // up to 40V and 20 at 100V and 200V.
+                // The 100nA row rises with the source range: 10 up to 2V, 16 up to 40V and 20 at
+                // 100V and 200V.
                 Hashtable t1 = new Hashtable();
                 t1.Add(SmuVsRange.Vs500mV, 10);
                 t1.Add(SmuVsRange.Vs2V, 10);

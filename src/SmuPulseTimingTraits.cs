@@ -7,8 +7,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
   public class SmuPulseTimingTraits
   {
     /// <summary>
-    /// Null traits have open ranges, zero resolution and no typical values, and a NaN duty-cycle
-    /// limit, so every conformity test passes on range and duty cycle.
+    /// Null traits have open ranges, zero resolution, no typical pulse delays or durations,
+    /// and a NaN duty-cycle limit, so every conformity test passes on range and duty cycle.
     /// </summary>
     public static readonly SmuPulseTimingTraits Null = new SmuPulseTimingTraits(new NullMeasurementDelayTraits(), new NullPulseDelayTraits(), new NullDurationTraits(), new DutyCycleTraits());
     public static readonly SmuPulseTimingTraits AfSmu = new SmuPulseTimingTraits(new MeasurementDelayTraits(), new AfSmuPulseDelayTraits(), new AfSmuDurationTraits(), new DutyCycleTraits());

@@ -4,7 +4,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
     using Agilent.B1500.DataModels;
 
     /// <summary>
-    /// Fixed 100 V measurement ranging, the counterpart of the 200 V entry below. It carries its
+    /// Fixed 100 V measurement ranging, the counterpart of SmuVm200VFixedRanging. It carries its
     /// own boundary so Resolve can match it by mode and boundary.
     /// </summary>
     [XmlRoot(Namespace = "Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics")]

@@ -12,7 +12,8 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         #region Overrides/Overloads
 
         /// <summary>
-        /// This setting belongs only to the extended sets.
+        /// This setting is listed in the shared Set but only in the extended set of the fixed
+        /// class.
         /// </summary>
         public override string Name { get { return "500mV FXD"; } }
 

@@ -158,7 +158,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         }
 
         /// <summary>
-        /// Gets/Sets icomp.
+        /// Gets/Sets vcomp.
         /// </summary>
         public double Compliance
         {

@@ -18,8 +18,7 @@ namespace Agilent.B1500.Instrumentation.Models.LormeTix.Intrinsics
         }
 
         /// <summary>
-        /// The password is sent as the single parameter. Assemble gets no separator here, unlike
-        /// the commands built with a space.
+        /// The password is sent as the single parameter.
         /// </summary>
         public XxEnter(string password)
             : base()
